@@ -35,16 +35,17 @@ namespace Plugin.Extension.Tests
         }
 
         [Fact]
-        public void OnlyErrorPassesItsExceptionOn()
+        public void OnlyErrorAndFatalPassTheirExceptionOn()
         {
             var exception = new InvalidOperationException("Terminal offline");
             var lines = HostLog(null, log =>
             {
                 log.Error(exception, "Payment failed");
                 log.Fatal(exception, "Shift closed");
+                log.Warning(exception, "Retrying");
             });
 
-            Assert.Equal(new[] { "ERROR Payment failed", exception.ToString(), "WARN Shift closed" }, lines);
+            Assert.Equal(new[] { "ERROR Payment failed", exception.ToString(), "ERROR Shift closed", exception.ToString(), "WARN Retrying" }, lines);
         }
 
         [Fact]

@@ -19,15 +19,15 @@ namespace Plugin.Extension.LogEventSinks
             // A null format provider renders with the current culture.
             var message = logEvent.RenderMessage(_formatProvider);
             
-            // Only Error passes the exception object on; for other levels an attached exception is
+            // Only Error and Fatal pass the exception object on; for other levels an attached exception is
             // dropped and only the rendered message reaches the host log.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 PluginContext.Log.Error(message, logEvent.Exception);
                 return;
             }
 
-            if (logEvent.Level == LogEventLevel.Error)
+            if (logEvent.Level >= LogEventLevel.Error)
             {
                 PluginContext.Log.Error(message);
                 return;
@@ -39,7 +39,7 @@ namespace Plugin.Extension.LogEventSinks
                 return;
             }
 
-            // Every level besides Error and Information lands here, so Verbose, Debug and Fatal
+            // Every level besides Error, Fatal and Information lands here, so Verbose, Debug and Warning
             // are all written as warnings.
             PluginContext.Log.Warn(message);
         }
